@@ -22,8 +22,8 @@ public static class QueryExtension
     {
         if (Skip != null)
         {
-            // Take defaults to 10, and an explicit null Take throws here.
-            return query.Skip(Skip!.Value).Take(Take!.Value);
+            // Take defaults to 10, also when null is passed explicitly.
+            return query.Skip(Skip!.Value).Take(Take ?? 10);
         }
 
         return query;
