@@ -23,7 +23,7 @@ public static class QueryExtension
         if (Skip != null)
         {
             // Take defaults to 10, also when null is passed explicitly.
-            return query.Skip(Skip!.Value).Take(Take ?? 10);
+            return query.Skip(Skip.Value).Take(Take ?? 10);
         }
 
         return query;
